@@ -1,0 +1,199 @@
+using System;
+using System.ComponentModel;
+using System.IO;
+using System.Windows.Forms;
+
+namespace DIMaker2013
+{
+    public partial class Form2 : Form
+    {
+        /// <summary>
+        /// The main form is kept so that this dialog can write into its output folder box and its
+        /// input project list.
+        /// </summary>
+        public Form2(F1_DIMaker2013 f)
+        {
+            parentForm = f;
+            InitializeComponent();
+        }
+
+        /// <summary>
+        /// Lists each immediate subfolder of the chosen folder that holds ncc.html or a top-level
+        /// .opf file. Deeper levels are not searched.
+        /// </summary>
+        private void buttonドライブとフォルダの選択_Click(object sender, EventArgs e)
+        {
+            string[] DirectoryCollections;
+            string[] FileCollections;
+            ListViewItem lvi;
+
+            // The control is looked up by name among the main form's direct controls. Renaming it
+            // or moving it into a container makes this lookup fail.
+            TextBox txt1 = (TextBox)parentForm.Controls["textBox出力先フォルダ"];
+
+            TextBox txt = txt1;
+
+            TitleTime ttt = new TitleTime();
+
+            folderBrowserDialog1.ShowNewFolderButton = false;
+            folderBrowserDialog1.Description = "Daisy図書の存在するドライブまたはフォルダを指定してください。";
+
+            //ダイアログを表示する
+            if (folderBrowserDialog1.ShowDialog() == DialogResult.OK)
+            {
+                DaisyFolder = folderBrowserDialog1.SelectedPath;
+
+                DirectoryCollections = Directory.GetDirectories(DaisyFolder);
+
+                int i;
+
+                foreach (string t in DirectoryCollections)
+                {
+                    //ncc.htmlが含まれたディレクトリかどうかの判定
+                    if (File.Exists(t + "\\ncc.html"))
+                    {
+                        // ItemNumber is a form field that is never reset, so numbering continues
+                        // across repeated scans and rows from earlier scans stay in the list.
+                        ItemNumber++;
+                        lvi = listViewプロジェクト.Items.Add(ItemNumber.ToString());
+                        lvi.SubItems.Add(t);
+                        lvi.SubItems.Add(ttt.NccTitleGet(t + "\\ncc.html"));
+                        lvi.SubItems.Add(ttt.NccTimeGet(t + "\\ncc.html"));
+                        lvi.SubItems.Add("ncc.html");
+                        lvi.SubItems.Add(ttt.NccFormatGet(t + "\\ncc.html"));
+                        // A drive root such as "D:\" is at most 3 characters long, so only "D:" is
+                        // written to the output folder box. Any longer path is written whole.
+                        if (DaisyFolder.Length <= 3)
+                        {
+                            txt.Text = DaisyFolder.Substring(0, 2);
+                        }
+                        else
+                        {
+                            txt.Text = DaisyFolder;
+                        }
+                    }
+                    else
+                    {
+                        // Only this branch is guarded. A failure while listing the folder or
+                        // reading the .opf shows the message and skips this folder, and the scan
+                        // continues with the next one.
+                        try
+                        {
+                            FileCollections = Directory.GetFiles(t, "*.opf", SearchOption.TopDirectoryOnly);
+                            if (FileCollections.Length > 0)
+                            {
+                                ItemNumber++;
+                                lvi = listViewプロジェクト.Items.Add(ItemNumber.ToString());
+                                lvi.SubItems.Add(t);
+                                // When several .opf files are present, only the first one returned
+                                // is used.
+                                lvi.SubItems.Add(ttt.OpfTitleGet(FileCollections[0]));
+                                lvi.SubItems.Add(ttt.OpfTimeGet(FileCollections[0]));
+                                i = FileCollections[0].LastIndexOf("\\");
+                                lvi.SubItems.Add(FileCollections[0].Substring(i + 1));
+                                lvi.SubItems.Add(ttt.OpfFormatGet(FileCollections[0]));
+                                if (DaisyFolder.Length <= 3)
+                                {
+                                    txt.Text = DaisyFolder.Substring(0, 2);
+                                }
+                                else
+                                {
+                                    txt.Text = DaisyFolder;
+                                }
+                            }
+
+
+                        }
+                        catch
+                        {
+                            MessageBox.Show("フォルダ \n" + "\u3000\u3000" + t + "\nでエラーが発生しました！！\nこのフォルダの処理をスキップします。",
+    "エラーが発生しました", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                        }
+                    }
+                }
+            }
+        }
+
+        private void buttonリストに追加_Click(object sender, EventArgs e)
+        {
+            ListView lv1 = (ListView)parentForm.Controls["listview入力プロジェクト"];
+            ListView lv = lv1;
+
+            ListViewItem lvi;
+
+            int i;//項番
+            int j = 0;//追加件数
+
+            if (listViewプロジェクト.SelectedItems.Count == 0)
+            {
+                MessageBox.Show("追加するプロジェクトが１つも選択されていません！！", "プロジェクトを選択してください。",
+     MessageBoxButtons.OK);
+                return;
+            }
+
+            foreach (ListViewItem lv2 in listViewプロジェクト.SelectedItems)
+            {
+                // Numbering follows the main list's current count, so the new rows continue after
+                // the existing ones, e.g. 4 existing rows give 5, 6, ...
+                i = lv.Items.Count + 1;
+                lvi = lv.Items.Add(i.ToString());
+                // Column 1 holds the book folder path, e.g. "D:\Books\A". Its first character
+                // becomes the drive letter ("D") and the text from index 3 on becomes the path
+                // below the root ("Books\A"). This assumes a local drive-letter path.
+                lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(0, 1));
+                lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(3));
+                lvi.SubItems.Add(lv2.SubItems[2].Text);
+                lvi.SubItems.Add(lv2.SubItems[3].Text);
+                lvi.SubItems.Add(lv2.SubItems[4].Text);
+                lvi.SubItems.Add(lv2.SubItems[5].Text);
+                j++;
+            }
+
+            listViewプロジェクト.Focus();
+
+            MessageBox.Show(j.ToString() + "件のプロジェクトをリストに追加しました。", "リストに追加しました。",
+                MessageBoxButtons.OK);
+
+        }
+
+        private void button閉じる_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void listViewプロジェクト_SelectedIndexChanged(object sender, EventArgs e)
+        {
+
+        }
+
+        private void listViewプロジェクト_DoubleClick(object sender, EventArgs e)
+        {
+            ListView lv1 = (ListView)parentForm.Controls["listview入力プロジェクト"];
+            ListView lv = lv1;
+            int i;//項番
+
+            i = lv.Items.Count + 1;
+
+            ListViewItem lvi;
+
+
+            // This handler takes the first selected row and adds only that one.
+            ListViewItem lv2 = (ListViewItem)listViewプロジェクト.SelectedItems[0];
+            lvi = lv.Items.Add(i.ToString());
+            lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(0, 1));
+            lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(3));
+            lvi.SubItems.Add(lv2.SubItems[2].Text);
+            lvi.SubItems.Add(lv2.SubItems[3].Text);
+            lvi.SubItems.Add(lv2.SubItems[4].Text);
+            lvi.SubItems.Add(lv2.SubItems[5].Text);
+
+
+            listViewプロジェクト.Focus();
+
+            MessageBox.Show("選択されたプロジェクトをリストに追加しました。", "リストに追加しました。",
+                MessageBoxButtons.OK);
+
+        }
+
+    }
+}

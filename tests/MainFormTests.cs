@@ -1,3 +1,6 @@
+using System;
+using System.ComponentModel;
+using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -19,6 +22,24 @@ namespace DIMaker2013.Tests
                 Assert.Equal("Shift_JIS", Modal.Get<ComboBox>(main, "comboBox文字コードセット").Text);
                 Assert.Equal("ja（日本語）", Modal.Get<ComboBox>(main, "comboBox言語コード").Text);
             }
+        }
+
+        [Fact]
+        public void J9_HelpMenuFindsTheHelpPageInTheProgramsFolder()
+        {
+            string start = Environment.CurrentDirectory;
+            Environment.CurrentDirectory = Path.GetDirectoryName(typeof(F1_DIMaker2013).Assembly.Location);
+            try
+            {
+                using (var main = new F1_DIMaker2013())
+                {
+                    // Mono cannot hand a document to the desktop and says "Access denied" (5) for a
+                    // file it found; a missing file gives "file not found" (2).
+                    var error = Record.Exception(() => Modal.Click(main, "ヘルプHToolStripMenuItem1")) as Win32Exception;
+                    Assert.True(error == null || error.NativeErrorCode != 2, "Help\\DIMaker2013.html not found");
+                }
+            }
+            finally { Environment.CurrentDirectory = start; }
         }
 
         [Fact]

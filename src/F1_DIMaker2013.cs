@@ -627,14 +627,12 @@ namespace DIMaker2013
 								return;
 						}
 						//出力先フォルダが指定されているか確認する
-						if (textBox出力先フォルダ.Text.Length == 0) {
+						if (textBox出力先フォルダ.Text.Trim().Length == 0) {
 								MessageBox.Show("出力先フォルダが指定されていません！！"
 																, "出力先フォルダが指定されていません。", MessageBoxButtons.OK);
 								return;
 						}
 
-						// Trimmed after the empty check, so a value of only spaces passes the
-						// check and becomes an empty folder name here.
 						string strOutputFolder = textBox出力先フォルダ.Text.Trim();//出力先フォルダを変数に取得
 
 						//＜＜＜discinfo.htmlの１行目を作る＞＞＞

@@ -25,6 +25,44 @@ namespace DIMaker2013.Tests
         }
 
         [Fact]
+        public void J5_OutputFolderButtonWritesTheChosenFolderOnOk()
+        {
+            string folder = Books.NewFolder();
+            using (var main = new F1_DIMaker2013())
+            {
+                main.Show();
+                Modal.Get<FolderBrowserDialog>(main, "folderBrowserDialog1").SelectedPath = folder;
+                Modal.Answer(() => Modal.Click(main, "button出力先指定"), Modal.Cancel);
+                Assert.Equal("", main.textBox出力先フォルダ.Text);
+                Modal.Answer(() => Modal.Click(main, "button出力先指定"), Modal.Ok);
+                Assert.Equal(folder, main.textBox出力先フォルダ.Text);
+            }
+        }
+
+        [Fact]
+        public void J6_RemoveMenuDeletesSelectedRowsAndRenumbers()
+        {
+            using (var main = new F1_DIMaker2013())
+            {
+                main.Show();
+                Books.Add(main.listView入力プロジェクト, "A", "B", "C", "D");
+                main.listView入力プロジェクト.Items[0].Selected = true;
+                main.listView入力プロジェクト.Items[2].Selected = true;
+                Modal.Click(main, "toolStripMenuItemリストから削除");
+                Assert.Equal(new[] { "1|B", "2|D" }, Books.Rows(main.listView入力プロジェクト));
+            }
+        }
+
+        [Fact]
+        public void J8_ExitButtonClosesTheProgram()
+        {
+            var main = new F1_DIMaker2013();
+            main.Show();
+            Modal.Click(main, "button終了");
+            Assert.True(main.IsDisposed);
+        }
+
+        [Fact]
         public void J9_HelpMenuFindsTheHelpPageInTheProgramsFolder()
         {
             string start = Environment.CurrentDirectory;

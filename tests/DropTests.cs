@@ -1,0 +1,49 @@
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace DIMaker2013.Tests
+{
+    public class DropTests
+    {
+        [Fact]
+        public void J4_DroppedBooksBecomeRowsAndAPlainFolderIsSkipped()
+        {
+            string root = Books.NewFolder();
+            Books.Ncc(Path.Combine(root, "A"), "本A", "1:02:03", "Daisy 2.02");
+            Books.Opf(Path.Combine(root, "B"), "b.opf", "本B", "2:03:04.5", "ANSI/NISO Z39.86-2005");
+            Directory.CreateDirectory(Path.Combine(root, "C"));
+            using (var main = new F1_DIMaker2013())
+            {
+                main.Show();
+                var seen = Modal.Answer(() => Books.Drop(main, root + @"\C"), Modal.Ok);
+                Assert.Contains(root + @"\Cには、nccファイル、opfファイルのいずれも含まれていません", seen[0]);
+                Assert.Empty(main.listView入力プロジェクト.Items);
+                Assert.Equal("", main.textBox出力先フォルダ.Text);
+
+                seen = Modal.Answer(() => Books.Drop(main, root + @"\A", root + @"\C", root + @"\B"), Modal.Ok);
+                Assert.Single(seen);
+                // The drive and folder columns are left out: Linux paths clip them.
+                Assert.Equal(new[] { "1|本A|01:02:03|ncc.html|2.02", "2|本B|02:03:04|b.opf|3.0" },
+                    Books.Rows(main.listView入力プロジェクト, 5, 1, 2));
+                Assert.Equal(root, main.textBox出力先フォルダ.Text);
+            }
+        }
+
+        [Fact]
+        public void DragEnterAcceptsOnlyFileDrops()
+        {
+            using (var main = new F1_DIMaker2013())
+            {
+                foreach (var data in new[] { new DataObject(DataFormats.FileDrop, new[] { "x" }), new DataObject(DataFormats.Text, "x") })
+                {
+                    var args = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
+                    typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(main.listView入力プロジェクト, new object[] { args });
+                    Assert.Equal(data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None, args.Effect);
+                }
+            }
+        }
+    }
+}

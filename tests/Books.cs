@@ -17,6 +17,16 @@ namespace DIMaker2013.Tests
             return folder;
         }
 
+        /// <summary>A new folder holding an NCC book A, an OPF book B and a plain folder C.</summary>
+        internal static string Sample()
+        {
+            string root = NewFolder();
+            Ncc(Path.Combine(root, "A"), "本A", "1:02:03", "Daisy 2.02");
+            Opf(Path.Combine(root, "B"), "b.opf", "本B", "2:03:04.5", "ANSI/NISO Z39.86-2005");
+            Directory.CreateDirectory(Path.Combine(root, "C"));
+            return root;
+        }
+
         internal static void Ncc(string folder, string title, string time, string format,
             string encoding = "utf-8", string quote = "\"", string timeName = "ncc:totalTime")
         {

@@ -10,10 +10,7 @@ namespace DIMaker2013.Tests
         [Fact]
         public void J4_DroppedBooksBecomeRowsAndAPlainFolderIsSkipped()
         {
-            string root = Books.NewFolder();
-            Books.Ncc(Path.Combine(root, "A"), "本A", "1:02:03", "Daisy 2.02");
-            Books.Opf(Path.Combine(root, "B"), "b.opf", "本B", "2:03:04.5", "ANSI/NISO Z39.86-2005");
-            Directory.CreateDirectory(Path.Combine(root, "C"));
+            string root = Books.Sample();
             using (var main = new F1_DIMaker2013())
             {
                 main.Show();

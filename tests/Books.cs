@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Text;
 using System.Windows.Forms;
 
@@ -56,8 +55,7 @@ namespace DIMaker2013.Tests
         internal static void Drop(F1_DIMaker2013 main, params string[] folders)
         {
             var args = new DragEventArgs(new DataObject(DataFormats.FileDrop, folders), 0, 0, 0, DragDropEffects.All, DragDropEffects.All);
-            typeof(Control).GetMethod("OnDragDrop", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(main.listView入力プロジェクト, new object[] { args });
+            Modal.Raise(main.listView入力プロジェクト, "OnDragDrop", args);
         }
 
         /// <summary>Adds rows numbered after the list's rows, their columns given joined with "|".</summary>

@@ -1,5 +1,4 @@
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -36,8 +35,7 @@ namespace DIMaker2013.Tests
                 foreach (var data in new[] { new DataObject(DataFormats.FileDrop, new[] { "x" }), new DataObject(DataFormats.Text, "x") })
                 {
                     var args = new DragEventArgs(data, 0, 0, 0, DragDropEffects.All, DragDropEffects.Copy);
-                    typeof(Control).GetMethod("OnDragEnter", BindingFlags.NonPublic | BindingFlags.Instance)
-                        .Invoke(main.listView入力プロジェクト, new object[] { args });
+                    Modal.Raise(main.listView入力プロジェクト, "OnDragEnter", args);
                     Assert.Equal(data.GetDataPresent(DataFormats.FileDrop) ? DragDropEffects.All : DragDropEffects.None, args.Effect);
                 }
             }

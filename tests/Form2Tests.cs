@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
 
@@ -86,8 +85,7 @@ namespace DIMaker2013.Tests
 
                 form2.listViewプロジェクト.Items[1].Selected = true;
                 form2.listViewプロジェクト.Items[2].Selected = true;
-                seen = Modal.Answer(() => typeof(Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form2.listViewプロジェクト, new object[] { EventArgs.Empty }), Modal.Ok);
+                seen = Modal.Answer(() => Modal.Raise(form2.listViewプロジェクト, "OnDoubleClick", EventArgs.Empty), Modal.Ok);
                 Assert.Equal(new[] { "選択されたプロジェクトをリストに追加しました。" }, seen);
                 Assert.Equal(@"4|E|B|本B|02:00:00|b.opf|3.0", Books.Rows(main.listView入力プロジェクト)[3]);
 

@@ -44,6 +44,12 @@ namespace DIMaker2013.Tests
             else ((IButtonControl)item).PerformClick();
         }
 
+        /// <summary>Raises a control's event as Windows Forms does, through its protected On... method.</summary>
+        internal static void Raise(Control control, string onEvent, EventArgs args)
+        {
+            typeof(Control).GetMethod(onEvent, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(control, new object[] { args });
+        }
+
         internal static T Get<T>(Form form, string name)
         {
             return (T)form.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);

@@ -49,41 +49,42 @@ namespace DIMaker2013
 
                 foreach (string t in DirectoryCollections)
                 {
-                    //ncc.htmlが含まれたディレクトリかどうかの判定
-                    if (File.Exists(t + "\\ncc.html"))
+                    // A failure while listing the folder or reading its ncc.html or .opf shows the
+                    // message and skips this folder, and the scan continues with the next one. A
+                    // row is added to the list only once all its columns have been read.
+                    try
                     {
-                        // ItemNumber is a form field that is never reset, so numbering continues
-                        // across repeated scans and rows from earlier scans stay in the list.
-                        ItemNumber++;
-                        lvi = listViewプロジェクト.Items.Add(ItemNumber.ToString());
-                        lvi.SubItems.Add(t);
-                        lvi.SubItems.Add(ttt.NccTitleGet(t + "\\ncc.html"));
-                        lvi.SubItems.Add(ttt.NccTimeGet(t + "\\ncc.html"));
-                        lvi.SubItems.Add("ncc.html");
-                        lvi.SubItems.Add(ttt.NccFormatGet(t + "\\ncc.html"));
-                        // A drive root such as "D:\" is at most 3 characters long, so only "D:" is
-                        // written to the output folder box. Any longer path is written whole.
-                        if (DaisyFolder.Length <= 3)
+                        //ncc.htmlが含まれたディレクトリかどうかの判定
+                        if (File.Exists(t + "\\ncc.html"))
                         {
-                            txt.Text = DaisyFolder.Substring(0, 2);
+                            // ItemNumber is a form field that is never reset, so numbering continues
+                            // across repeated scans and rows from earlier scans stay in the list.
+                            ItemNumber++;
+                            lvi = new ListViewItem(ItemNumber.ToString());
+                            lvi.SubItems.Add(t);
+                            lvi.SubItems.Add(ttt.NccTitleGet(t + "\\ncc.html"));
+                            lvi.SubItems.Add(ttt.NccTimeGet(t + "\\ncc.html"));
+                            lvi.SubItems.Add("ncc.html");
+                            lvi.SubItems.Add(ttt.NccFormatGet(t + "\\ncc.html"));
+                            listViewプロジェクト.Items.Add(lvi);
+                            // A drive root such as "D:\" is at most 3 characters long, so only "D:" is
+                            // written to the output folder box. Any longer path is written whole.
+                            if (DaisyFolder.Length <= 3)
+                            {
+                                txt.Text = DaisyFolder.Substring(0, 2);
+                            }
+                            else
+                            {
+                                txt.Text = DaisyFolder;
+                            }
                         }
                         else
-                        {
-                            txt.Text = DaisyFolder;
-                        }
-                    }
-                    else
-                    {
-                        // Only this branch is guarded. A failure while listing the folder or
-                        // reading the .opf shows the message and skips this folder, and the scan
-                        // continues with the next one.
-                        try
                         {
                             FileCollections = Directory.GetFiles(t, "*.opf", SearchOption.TopDirectoryOnly);
                             if (FileCollections.Length > 0)
                             {
                                 ItemNumber++;
-                                lvi = listViewプロジェクト.Items.Add(ItemNumber.ToString());
+                                lvi = new ListViewItem(ItemNumber.ToString());
                                 lvi.SubItems.Add(t);
                                 // When several .opf files are present, only the first one returned
                                 // is used.
@@ -92,6 +93,7 @@ namespace DIMaker2013
                                 i = FileCollections[0].LastIndexOf("\\");
                                 lvi.SubItems.Add(FileCollections[0].Substring(i + 1));
                                 lvi.SubItems.Add(ttt.OpfFormatGet(FileCollections[0]));
+                                listViewプロジェクト.Items.Add(lvi);
                                 if (DaisyFolder.Length <= 3)
                                 {
                                     txt.Text = DaisyFolder.Substring(0, 2);
@@ -104,11 +106,11 @@ namespace DIMaker2013
 
 
                         }
-                        catch
-                        {
-                            MessageBox.Show("フォルダ \n" + "\u3000\u3000" + t + "\nでエラーが発生しました！！\nこのフォルダの処理をスキップします。",
+                    }
+                    catch
+                    {
+                        MessageBox.Show("フォルダ \n" + "\u3000\u3000" + t + "\nでエラーが発生しました！！\nこのフォルダの処理をスキップします。",
     "エラーが発生しました", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
-                        }
                     }
                 }
             }

@@ -40,14 +40,20 @@ namespace DIMaker2013.Tests
         {
             string root = Books.Sample();
             File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(root, "D")).FullName, "broken.opf"), "");
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(root, "E")).FullName, "ncc.html"), "");
             using (var main = new F1_DIMaker2013())
             using (var form2 = new Form2(main))
             {
                 form2.Show();
-                string[] seen = Scan(form2, root, Modal.Ok);
-                Assert.Equal(2, seen.Length);
-                Assert.Contains(Path.Combine(root, "D") + "\nでエラーが発生しました", seen[1]);
-                Assert.Contains(Path.Combine(root, "A") + "|本A|01:02:03|ncc.html|2.02", Books.Rows(form2.listViewプロジェクト, 4, 0));
+                string[] seen = Scan(form2, root, Modal.Ok, Modal.Ok);
+                Assert.Equal(3, seen.Length);
+                foreach (string folder in new[] { "D", "E" })
+                    Assert.Contains(seen, m => m.Contains(Path.Combine(root, folder) + "\nでエラーが発生しました"));
+                // Neither broken folder leaves a half-filled row behind.
+                Assert.Equal(new[] {
+                    Path.Combine(root, "A") + "|本A|01:02:03|ncc.html|2.02",
+                    Path.Combine(root, "B") + "|本B|02:03:04|b.opf|3.0" },
+                    Books.Rows(form2.listViewプロジェクト, 4, 0).OrderBy(r => r));
             }
         }
 

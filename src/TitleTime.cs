@@ -14,22 +14,26 @@ namespace DIMaker2013
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(NccFileName, System.Text.Encoding.Default);
 
             // The first line is read with the system default encoding only to find the XML
-            // declaration. The whole file is then read again with the encoding it declares.
-            string strHeaderLine = lfReaderFirst.ReadLine();
-            string strEnc;
+            // declaration. The whole file is then read again with the encoding it declares, or
+            // with the system default encoding when the first line declares none.
+            string strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            string strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
             string[] arrayQuot = { "'", "\"" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            // i + 10 skips the 9 characters of "encoding=" plus the opening quote. For
-            // encoding="utf-8" the slice runs from the u up to the closing quote, giving utf-8.
-            // Either quote style may close it.
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
-            // The declared name must be one Encoding.GetEncoding accepts, or the second read
-            // cannot be set up.
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            if (i >= 0)
+            {
+                // i + 10 skips the 9 characters of "encoding=" plus the opening quote. For
+                // encoding="utf-8" the slice runs from the u up to the closing quote, giving utf-8.
+                // Either quote style may close it.
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+                // The declared name must be one Encoding.GetEncoding accepts, or the second read
+                // cannot be set up.
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
             
             //やりなおし
             System.IO.StreamReader lfReader
@@ -59,8 +63,8 @@ namespace DIMaker2013
             //txt取得
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(NccFileName, System.Text.Encoding.Default);
 
-            string strHeaderLine = lfReaderFirst.ReadLine();
-            string strEnc;
+            string strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            string strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
@@ -68,9 +72,12 @@ namespace DIMaker2013
             string[] arrayCaseId = { "ncc:totalTime", "NCC:totalTime" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+            if (i >= 0)
+            {
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
 
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
             
             //やりなおし
             System.IO.StreamReader lfReader
@@ -112,8 +119,8 @@ namespace DIMaker2013
             
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(NccFileName, System.Text.Encoding.Default);
 
-            string strHeaderLine = lfReaderFirst.ReadLine();
-            string strEnc;
+            string strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            string strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
@@ -121,9 +128,12 @@ namespace DIMaker2013
             string[] arrayCaseId = { "dc:format", "DC:format", "dc:Format", "DC:Format" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+            if (i >= 0)
+            {
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
 
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
             
             //やりなおし
             System.IO.StreamReader lfReader
@@ -165,8 +175,8 @@ namespace DIMaker2013
             string strLine;
             //txtファイルを取得
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(OpfFileName, System.Text.Encoding.Default);
-            String strHeaderLine = lfReaderFirst.ReadLine();
-            String strEnc;
+            String strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            String strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
@@ -175,9 +185,12 @@ namespace DIMaker2013
             string[] arrayAftCase = { "</dc:Title>", "</DC:Title>" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+            if (i >= 0)
+            {
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
 
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
 
             //やりなおし
             System.IO.StreamReader lfReader
@@ -204,17 +217,20 @@ namespace DIMaker2013
             //txt取得
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(OpfFileName, System.Text.Encoding.Default);
 
-            string strHeaderLine = lfReaderFirst.ReadLine();
-            string strEnc;
+            string strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            string strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
             string[] arrayQuot = { "'", "\"" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+            if (i >= 0)
+            {
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
 
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
             //やりなおし
             System.IO.StreamReader lfReader
                         = new System.IO.StreamReader(OpfFileName,
@@ -261,17 +277,20 @@ namespace DIMaker2013
             //txt取得
             System.IO.StreamReader lfReaderFirst = new System.IO.StreamReader(OpfFileName, System.Text.Encoding.Default);
 
-            string strHeaderLine = lfReaderFirst.ReadLine();
-            string strEnc;
+            string strHeaderLine = lfReaderFirst.ReadLine() ?? "";
+            string strEnc = System.Text.Encoding.Default.WebName;
             lfReaderFirst.Close();
             lfReaderFirst = null;
 
             string[] arrayQuot = { "'", "\"" };
             int iQuot;
             int i = strHeaderLine.IndexOf("encoding=");
-            iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
+            if (i >= 0)
+            {
+                iQuot = MultiIndex(strHeaderLine, arrayQuot, i + 10);
 
-            strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+                strEnc = strHeaderLine.Substring(i + 10, iQuot - i - 10);
+            }
             //やりなおし
             System.IO.StreamReader lfReader
                         = new System.IO.StreamReader(OpfFileName,

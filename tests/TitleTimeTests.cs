@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace DIMaker2013.Tests
@@ -26,6 +27,22 @@ namespace DIMaker2013.Tests
             Assert.Equal("本X", parser.OpfTitleGet(opf));
             Assert.Equal("10:20:30", parser.OpfTimeGet(opf));
             Assert.Equal("0.0", parser.OpfFormatGet(opf));
+        }
+
+        [Fact]
+        public void FilesWithoutAnXmlDeclarationAreReadInTheSystemsEncoding()
+        {
+            Books.Ncc(folder, "Book", "1:02:03", "Daisy 2.02");
+            Books.Opf(folder, "x.opf", "Book X", "2:03:04", "ANSI/NISO Z39.86-2005");
+            string ncc = Path.Combine(folder, "ncc.html"), opf = Path.Combine(folder, "x.opf");
+            foreach (string file in new[] { ncc, opf })
+                File.WriteAllLines(file, File.ReadAllLines(file).Skip(1));
+            Assert.Equal("Book", parser.NccTitleGet(ncc));
+            Assert.Equal("01:02:03", parser.NccTimeGet(ncc));
+            Assert.Equal("2.02", parser.NccFormatGet(ncc));
+            Assert.Equal("Book X", parser.OpfTitleGet(opf));
+            Assert.Equal("02:03:04", parser.OpfTimeGet(opf));
+            Assert.Equal("3.0", parser.OpfFormatGet(opf));
         }
 
         [Fact]

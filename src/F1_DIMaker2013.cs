@@ -749,53 +749,62 @@ namespace DIMaker2013
 						bool FlgAdd = false;
 
 						for (int i = 0; i < drags.Length; i++) {
-								//フォルダにncc.htmlがあるか確認する
-								if (File.Exists(drags[i] + "\\ncc.html")) {
+								// A failure while reading a folder's ncc.html or .opf shows a message and
+								// skips that folder; the row is added only once all its columns are read.
+								try {
+										//フォルダにncc.htmlがあるか確認する
+										if (File.Exists(drags[i] + "\\ncc.html")) {
 
-										// The new row's number is one past the current count,
-										// matching the renumbering done on removal.
-										addline = listView入力プロジェクト.Items.Count + 1;
-										lvItem = listView入力プロジェクト.Items.Add(addline.ToString());
-										// Assumes a path of the form "C:\folder": the first
-										// character is the drive letter and everything after the
-										// third character is the folder path.
-										lvItem.SubItems.Add(drags[i].Substring(0, 1));
-										lvItem.SubItems.Add(drags[i].Substring(3));
-										lvItem.SubItems.Add(addVal.NccTitleGet(drags[i] + "\\ncc.html"));
-										lvItem.SubItems.Add(addVal.NccTimeGet(drags[i] + "\\ncc.html"));
-										lvItem.SubItems.Add("ncc.html");
-										lvItem.SubItems.Add(addVal.NccFormatGet(drags[i] + "\\ncc.html"));
-
-										FlgAdd = true; //リストにデータを加える
-
-								} else { //nccがない場合はopfがあるフォルダか？
-										if (Directory.Exists(drags[i])) {
-												// Only the top level is searched, and when several
-												// OPF files exist only the first one returned is
-												// used.
-												files = Directory.GetFiles(drags[i], "*.opf", SearchOption.TopDirectoryOnly);
-										} else {
-												// A dropped file rather than a folder gets an empty
-												// list here and so falls through to the warning.
-												files = new string[0];
-										}
-										if (files.Length > 0) {
-
+												// The new row's number is one past the current count,
+												// matching the renumbering done on removal.
 												addline = listView入力プロジェクト.Items.Count + 1;
-												lvItem = listView入力プロジェクト.Items.Add(addline.ToString());
+												lvItem = new ListViewItem(addline.ToString());
+												// Assumes a path of the form "C:\folder": the first
+												// character is the drive letter and everything after the
+												// third character is the folder path.
 												lvItem.SubItems.Add(drags[i].Substring(0, 1));
 												lvItem.SubItems.Add(drags[i].Substring(3));
-												lvItem.SubItems.Add(addVal.OpfTitleGet(files[0]));
-												lvItem.SubItems.Add(addVal.OpfTimeGet(files[0]));
-												i2 = files[0].LastIndexOf("\\");
-												lvItem.SubItems.Add(files[0].Substring(i2 + 1));
-												lvItem.SubItems.Add(addVal.OpfFormatGet(files[0]));
+												lvItem.SubItems.Add(addVal.NccTitleGet(drags[i] + "\\ncc.html"));
+												lvItem.SubItems.Add(addVal.NccTimeGet(drags[i] + "\\ncc.html"));
+												lvItem.SubItems.Add("ncc.html");
+												lvItem.SubItems.Add(addVal.NccFormatGet(drags[i] + "\\ncc.html"));
+												listView入力プロジェクト.Items.Add(lvItem);
 
 												FlgAdd = true; //リストにデータを加える
-										} else { //ncc、opfが入っていないフォルダだった場合
-												MessageBox.Show("追加したフォルダ" + drags[i] + "には、nccファイル、opfファイルのいずれも含まれていません！！\nフォルダの追加をスキップします。"
-																				, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+
+										} else { //nccがない場合はopfがあるフォルダか？
+												if (Directory.Exists(drags[i])) {
+														// Only the top level is searched, and when several
+														// OPF files exist only the first one returned is
+														// used.
+														files = Directory.GetFiles(drags[i], "*.opf", SearchOption.TopDirectoryOnly);
+												} else {
+														// A dropped file rather than a folder gets an empty
+														// list here and so falls through to the warning.
+														files = new string[0];
+												}
+												if (files.Length > 0) {
+
+														addline = listView入力プロジェクト.Items.Count + 1;
+														lvItem = new ListViewItem(addline.ToString());
+														lvItem.SubItems.Add(drags[i].Substring(0, 1));
+														lvItem.SubItems.Add(drags[i].Substring(3));
+														lvItem.SubItems.Add(addVal.OpfTitleGet(files[0]));
+														lvItem.SubItems.Add(addVal.OpfTimeGet(files[0]));
+														i2 = files[0].LastIndexOf("\\");
+														lvItem.SubItems.Add(files[0].Substring(i2 + 1));
+														lvItem.SubItems.Add(addVal.OpfFormatGet(files[0]));
+														listView入力プロジェクト.Items.Add(lvItem);
+
+														FlgAdd = true; //リストにデータを加える
+												} else { //ncc、opfが入っていないフォルダだった場合
+														MessageBox.Show("追加したフォルダ" + drags[i] + "には、nccファイル、opfファイルのいずれも含まれていません！！\nフォルダの追加をスキップします。"
+																						, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+												}
 										}
+								} catch {
+										MessageBox.Show("追加したフォルダ" + drags[i] + "でエラーが発生しました！！\nフォルダの追加をスキップします。"
+																		, "", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 								}
 						}
 

@@ -18,8 +18,10 @@ namespace DIMaker2013.Tests
                 Assert.Empty(main.listView入力プロジェクト.Items);
                 Assert.Equal("", main.textBox出力先フォルダ.Text);
 
-                seen = Modal.Answer(() => Books.Drop(main, root + @"\A", root + @"\C", root + @"\B"), Modal.Ok);
-                Assert.Single(seen);
+                File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(root, "D")).FullName, "ncc.html"), "");
+                seen = Modal.Answer(() => Books.Drop(main, root + @"\A", root + @"\D", root + @"\C", root + @"\B"), Modal.Ok, Modal.Ok);
+                Assert.Equal(2, seen.Count);
+                Assert.StartsWith("追加したフォルダ" + root + @"\Dでエラーが発生しました！！", seen[0]);
                 // The drive and folder columns are left out: Linux paths clip them.
                 Assert.Equal(new[] { "1|本A|01:02:03|ncc.html|2.02", "2|本B|02:03:04|b.opf|3.0" },
                     Books.Rows(main.listView入力プロジェクト, 5, 1, 2));

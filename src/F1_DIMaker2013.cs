@@ -716,11 +716,18 @@ namespace DIMaker2013
 						}
 
 						//discinfo.htmlファイルを作る
-						writer = new StreamWriter(strOutputFolder + "\\discinfo.html", false, Encoding.GetEncoding(comboBox文字コードセット.Text));
+						// An unknown charset name or a missing output folder shows the error, and nothing is written.
+						try {
+								writer = new StreamWriter(strOutputFolder + "\\discinfo.html", false, Encoding.GetEncoding(comboBox文字コードセット.Text));
 
-						writer.Write(strDiscinfo);
+								writer.Write(strDiscinfo);
 
-						writer.Close();
+								writer.Close();
+						} catch (Exception ex) {
+								MessageBox.Show("discinfo.htmlファイルを作成できませんでした。\n" + ex.Message
+																, "ファイルの出力をキャンセルします。", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+								return;
+						}
 
 						MessageBox.Show(addline.ToString() + "件のプロジェクトでDiscInfo.htmlファイルを作成しました。"
 														, "DiscInfo.htmlファイルを作成しました", MessageBoxButtons.OK);

@@ -77,6 +77,12 @@ namespace DIMaker2013.Tests
                 Books.Add(main.listView入力プロジェクト, @"E|C|本C|03:00:00|ncc.html|2.0");
                 Assert.StartsWith("discinfo.htmlファイルに出力されるプロジェクトがありませんでした。", Modal.Answer(Create(main), Modal.Ok)[0]);
 
+                Modal.Get<RadioButton>(main, "radioButtonDAISY20").Checked = true;
+                main.textBox出力先フォルダ.Text = Path.Combine(output, "missing");
+                var seen = Modal.Answer(Create(main), Modal.Ok, Modal.Ok);
+                Assert.Single(seen);
+                Assert.StartsWith("discinfo.htmlファイルを作成できませんでした。", seen[0]);
+
                 foreach (string blank in new[] { "", "   " })
                 {
                     main.textBox出力先フォルダ.Text = blank;

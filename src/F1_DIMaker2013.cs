@@ -635,6 +635,13 @@ namespace DIMaker2013
 
 						string strOutputFolder = textBox出力先フォルダ.Text.Trim();//出力先フォルダを変数に取得
 
+						//言語コードが２文字以上あるか確認する
+						if (comboBox言語コード.Text.Length < 2) {
+								MessageBox.Show("言語コードが指定されていません！！"
+																, "言語コードが指定されていません。", MessageBoxButtons.OK);
+								return;
+						}
+
 						//＜＜＜discinfo.htmlの１行目を作る＞＞＞
 						if (radioButtonDAISY20.Checked == true) { //Daisy2.0
 
@@ -861,9 +868,9 @@ namespace DIMaker2013
 						//ヘルプファイルを表示する
 						Process p = new Process();
 
-						// The relative path resolves against the current working directory, not
-						// the executable's folder.
-						p.StartInfo.FileName = @".\Help\DIMaker2013.html";
+						// The help page lies in the Help folder beside the program, whatever the
+						// working directory.
+						p.StartInfo.FileName = Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location) + @"\Help\DIMaker2013.html";
 						p.StartInfo.WindowStyle = ProcessWindowStyle.Normal;
 						p.EnableRaisingEvents = true; //プロセスの終了時に Exited イベントを発生させる
 						p.Start();

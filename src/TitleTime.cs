@@ -94,7 +94,7 @@ namespace DIMaker2013
             // The search steps back from the attribute to the start of its <meta element and then
             // forward to its closing ">". This isolates the tag, so content= is looked for only
             // inside it.
-            i = strLine.LastIndexOf("<meta", iQuot);//Mark_4.9/iQuot_iTimeStart
+            i = strLine.LastIndexOf("<meta", iQuot);
             iQuot = strLine.IndexOf(">", i);
             string strLine2 = strLine.Substring(i, iQuot - i + 1);
             
@@ -144,9 +144,7 @@ namespace DIMaker2013
             lfReader.Close();
             lfReader = null;
             
-            //Mark_5.6/start
             iQuot = MultiIndex(strLine, arrayCaseId, 0);
-            //Mark_5.6/end
 
             i = strLine.LastIndexOf("<meta", iQuot);
 
@@ -168,7 +166,6 @@ namespace DIMaker2013
             return strFormat;
         }
 
-        //Mark_5.6/start
         public string OpfTitleGet(string OpfFileName)
         {
             string strReqTitle;
@@ -207,7 +204,6 @@ namespace DIMaker2013
             strReqTitle = strLine.Substring(i + 10, n - i - 10);
             return strReqTitle;
         }
-        //Mark_5.6/end
 
         public string OpfTimeGet(string OpfFileName)
         {
@@ -240,7 +236,6 @@ namespace DIMaker2013
             lfReader.Close();
             lfReader = null;
 
-            //Mark_4.9/start
             i = strLine.IndexOf("dtb:totalTime");
             iQuot = strLine.LastIndexOf("<meta", i);
 
@@ -250,7 +245,6 @@ namespace DIMaker2013
             iQuot = strLine2.IndexOf("content=");
             i = strLine2.IndexOf("\"", iQuot + 9);
             strTime = strLine2.Substring(iQuot + 9, i - iQuot - 9);
-            //Mark_4.9/end
             
             i = strTime.LastIndexOf(".");
             // Fractional seconds are dropped before padding. "1:23:45.678" becomes "1:23:45" and

@@ -29,9 +29,7 @@ namespace DIMaker2013
 
             // The control is looked up by name among the main form's direct controls. Renaming it
             // or moving it into a container makes this lookup fail.
-            TextBox txt1 = (TextBox)parentForm.Controls["textBox出力先フォルダ"];
-
-            TextBox txt = txt1;
+            TextBox txt = (TextBox)parentForm.Controls["textBox出力先フォルダ"];
 
             TitleTime ttt = new TitleTime();
 
@@ -118,8 +116,7 @@ namespace DIMaker2013
 
         private void buttonリストに追加_Click(object sender, EventArgs e)
         {
-            ListView lv1 = (ListView)parentForm.Controls["listview入力プロジェクト"];
-            ListView lv = lv1;
+            ListView lv = (ListView)parentForm.Controls["listview入力プロジェクト"];
 
             ListViewItem lvi;
 
@@ -170,8 +167,7 @@ namespace DIMaker2013
 
         private void listViewプロジェクト_DoubleClick(object sender, EventArgs e)
         {
-            ListView lv1 = (ListView)parentForm.Controls["listview入力プロジェクト"];
-            ListView lv = lv1;
+            ListView lv = (ListView)parentForm.Controls["listview入力プロジェクト"];
             int i;//項番
 
             i = lv.Items.Count + 1;
@@ -180,7 +176,7 @@ namespace DIMaker2013
 
 
             // This handler takes the first selected row and adds only that one.
-            ListViewItem lv2 = (ListViewItem)listViewプロジェクト.SelectedItems[0];
+            ListViewItem lv2 = listViewプロジェクト.SelectedItems[0];
             lvi = lv.Items.Add(i.ToString());
             lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(0, 1));
             lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(3));

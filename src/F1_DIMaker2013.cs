@@ -757,7 +757,7 @@ namespace DIMaker2013
 						string[] drags = (string[])e.Data.GetData(DataFormats.FileDrop, false);
 						ListViewItem lvItem;
 						string[] files;
-						TitleTime addVal = new TitleTime();
+						TitleTime titleTime = new TitleTime();
 						int addline;
 						int i2;
 						bool FlgAdd = false;
@@ -778,10 +778,10 @@ namespace DIMaker2013
 												// third character is the folder path.
 												lvItem.SubItems.Add(drags[i].Substring(0, 1));
 												lvItem.SubItems.Add(drags[i].Substring(3));
-												lvItem.SubItems.Add(addVal.NccTitleGet(drags[i] + "\\ncc.html"));
-												lvItem.SubItems.Add(addVal.NccTimeGet(drags[i] + "\\ncc.html"));
+												lvItem.SubItems.Add(titleTime.NccTitleGet(drags[i] + "\\ncc.html"));
+												lvItem.SubItems.Add(titleTime.NccTimeGet(drags[i] + "\\ncc.html"));
 												lvItem.SubItems.Add("ncc.html");
-												lvItem.SubItems.Add(addVal.NccFormatGet(drags[i] + "\\ncc.html"));
+												lvItem.SubItems.Add(titleTime.NccFormatGet(drags[i] + "\\ncc.html"));
 												listView入力プロジェクト.Items.Add(lvItem);
 
 												FlgAdd = true; //リストにデータを加える
@@ -803,11 +803,11 @@ namespace DIMaker2013
 														lvItem = new ListViewItem(addline.ToString());
 														lvItem.SubItems.Add(drags[i].Substring(0, 1));
 														lvItem.SubItems.Add(drags[i].Substring(3));
-														lvItem.SubItems.Add(addVal.OpfTitleGet(files[0]));
-														lvItem.SubItems.Add(addVal.OpfTimeGet(files[0]));
+														lvItem.SubItems.Add(titleTime.OpfTitleGet(files[0]));
+														lvItem.SubItems.Add(titleTime.OpfTimeGet(files[0]));
 														i2 = files[0].LastIndexOf("\\");
 														lvItem.SubItems.Add(files[0].Substring(i2 + 1));
-														lvItem.SubItems.Add(addVal.OpfFormatGet(files[0]));
+														lvItem.SubItems.Add(titleTime.OpfFormatGet(files[0]));
 														listView入力プロジェクト.Items.Add(lvItem);
 
 														FlgAdd = true; //リストにデータを加える

@@ -31,7 +31,7 @@ namespace DIMaker2013
             // or moving it into a container makes this lookup fail.
             TextBox txt = (TextBox)parentForm.Controls["textBox出力先フォルダ"];
 
-            TitleTime ttt = new TitleTime();
+            TitleTime titleTime = new TitleTime();
 
             folderBrowserDialog1.ShowNewFolderButton = false;
             folderBrowserDialog1.Description = "Daisy図書の存在するドライブまたはフォルダを指定してください。";
@@ -60,10 +60,10 @@ namespace DIMaker2013
                             ItemNumber++;
                             lvi = new ListViewItem(ItemNumber.ToString());
                             lvi.SubItems.Add(t);
-                            lvi.SubItems.Add(ttt.NccTitleGet(t + "\\ncc.html"));
-                            lvi.SubItems.Add(ttt.NccTimeGet(t + "\\ncc.html"));
+                            lvi.SubItems.Add(titleTime.NccTitleGet(t + "\\ncc.html"));
+                            lvi.SubItems.Add(titleTime.NccTimeGet(t + "\\ncc.html"));
                             lvi.SubItems.Add("ncc.html");
-                            lvi.SubItems.Add(ttt.NccFormatGet(t + "\\ncc.html"));
+                            lvi.SubItems.Add(titleTime.NccFormatGet(t + "\\ncc.html"));
                             listViewプロジェクト.Items.Add(lvi);
                             // A drive root such as "D:\" is at most 3 characters long, so only "D:" is
                             // written to the output folder box. Any longer path is written whole.
@@ -86,11 +86,11 @@ namespace DIMaker2013
                                 lvi.SubItems.Add(t);
                                 // When several .opf files are present, only the first one returned
                                 // is used.
-                                lvi.SubItems.Add(ttt.OpfTitleGet(FileCollections[0]));
-                                lvi.SubItems.Add(ttt.OpfTimeGet(FileCollections[0]));
+                                lvi.SubItems.Add(titleTime.OpfTitleGet(FileCollections[0]));
+                                lvi.SubItems.Add(titleTime.OpfTimeGet(FileCollections[0]));
                                 i = FileCollections[0].LastIndexOf("\\");
                                 lvi.SubItems.Add(FileCollections[0].Substring(i + 1));
-                                lvi.SubItems.Add(ttt.OpfFormatGet(FileCollections[0]));
+                                lvi.SubItems.Add(titleTime.OpfFormatGet(FileCollections[0]));
                                 listViewプロジェクト.Items.Add(lvi);
                                 if (DaisyFolder.Length <= 3)
                                 {
@@ -130,7 +130,7 @@ namespace DIMaker2013
                 return;
             }
 
-            foreach (ListViewItem lv2 in listViewプロジェクト.SelectedItems)
+            foreach (ListViewItem selectedItem in listViewプロジェクト.SelectedItems)
             {
                 // Numbering follows the main list's current count, so the new rows continue after
                 // the existing ones, e.g. 4 existing rows give 5, 6, ...
@@ -139,12 +139,12 @@ namespace DIMaker2013
                 // Column 1 holds the book folder path, e.g. "D:\Books\A". Its first character
                 // becomes the drive letter ("D") and the text from index 3 on becomes the path
                 // below the root ("Books\A"). This assumes a local drive-letter path.
-                lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(0, 1));
-                lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(3));
-                lvi.SubItems.Add(lv2.SubItems[2].Text);
-                lvi.SubItems.Add(lv2.SubItems[3].Text);
-                lvi.SubItems.Add(lv2.SubItems[4].Text);
-                lvi.SubItems.Add(lv2.SubItems[5].Text);
+                lvi.SubItems.Add(selectedItem.SubItems[1].Text.Substring(0, 1));
+                lvi.SubItems.Add(selectedItem.SubItems[1].Text.Substring(3));
+                lvi.SubItems.Add(selectedItem.SubItems[2].Text);
+                lvi.SubItems.Add(selectedItem.SubItems[3].Text);
+                lvi.SubItems.Add(selectedItem.SubItems[4].Text);
+                lvi.SubItems.Add(selectedItem.SubItems[5].Text);
                 j++;
             }
 
@@ -176,14 +176,14 @@ namespace DIMaker2013
 
 
             // This handler takes the first selected row and adds only that one.
-            ListViewItem lv2 = listViewプロジェクト.SelectedItems[0];
+            ListViewItem selectedItem = listViewプロジェクト.SelectedItems[0];
             lvi = lv.Items.Add(i.ToString());
-            lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(0, 1));
-            lvi.SubItems.Add(lv2.SubItems[1].Text.Substring(3));
-            lvi.SubItems.Add(lv2.SubItems[2].Text);
-            lvi.SubItems.Add(lv2.SubItems[3].Text);
-            lvi.SubItems.Add(lv2.SubItems[4].Text);
-            lvi.SubItems.Add(lv2.SubItems[5].Text);
+            lvi.SubItems.Add(selectedItem.SubItems[1].Text.Substring(0, 1));
+            lvi.SubItems.Add(selectedItem.SubItems[1].Text.Substring(3));
+            lvi.SubItems.Add(selectedItem.SubItems[2].Text);
+            lvi.SubItems.Add(selectedItem.SubItems[3].Text);
+            lvi.SubItems.Add(selectedItem.SubItems[4].Text);
+            lvi.SubItems.Add(selectedItem.SubItems[5].Text);
 
 
             listViewプロジェクト.Focus();

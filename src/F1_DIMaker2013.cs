@@ -549,7 +549,7 @@ namespace DIMaker2013
 						System.Reflection.Assembly myAssembly =
 								System.Reflection.Assembly.GetEntryAssembly();
 						System.Version myVersion = myAssembly.GetName().Version;
-						string strVer = string.Format("{0}", myVersion);
+						string strVer = myVersion.ToString();
 						this.Text = "DIMaker2013 (ver." + strVer.Substring(0, 5) + ")";
 
 						// Sets the defaults: DAISY 2.02/3.0, the first language entry and the
@@ -616,7 +616,6 @@ namespace DIMaker2013
 						string strHeadDaisy20 = "<!DOCTYPE HTML PUBLIC \"-//W3C//DTD HTML 4.0 Strict//EN\">\r\n" +
 								"<html lang=\"@lang\">\r\n<head><title>CD\r\nInformation</title></head>\r\n<body>\r\n";
 						string strDaisyVer;
-						string strAddDiscinfo;
 						string strHeadDiscinfo;
 						int addline = 0;
 
@@ -680,10 +679,9 @@ namespace DIMaker2013
 												// output folder.
 												folderCut = listView入力プロジェクト.Items[i].SubItems[2].Text.LastIndexOf("\\");
 												string folder_discinfo = listView入力プロジェクト.Items[i].SubItems[2].Text.Substring(folderCut + 1);
-												strAddDiscinfo = strHeadDiscinfo +
+												strHeadDiscinfo +=
 										"<a href=\"./" + folder_discinfo + "/" + listView入力プロジェクト.Items[i].SubItems[5].Text + "\">" +
 												listView入力プロジェクト.Items[i].SubItems[3].Text + "</a>\r\n";
-												strHeadDiscinfo = strAddDiscinfo;
 
 												addline = addline + 1;
 										}
@@ -693,10 +691,9 @@ namespace DIMaker2013
 										if (listView入力プロジェクト.Items[i].SubItems[6].Text == "2.02" | listView入力プロジェクト.Items[i].SubItems[6].Text == "3.0") {
 												folderCut = listView入力プロジェクト.Items[i].SubItems[2].Text.LastIndexOf("\\");
 												string folder_discinfo = listView入力プロジェクト.Items[i].SubItems[2].Text.Substring(folderCut + 1);
-												strAddDiscinfo = strHeadDiscinfo +
+												strHeadDiscinfo +=
 										"<a href=\"./" + folder_discinfo + "/" + listView入力プロジェクト.Items[i].SubItems[5].Text + "\">" +
 												listView入力プロジェクト.Items[i].SubItems[3].Text + "</a>\r\n";
-												strHeadDiscinfo = strAddDiscinfo;
 
 												addline = addline + 1;
 										}
@@ -711,8 +708,7 @@ namespace DIMaker2013
 						}
 
 						//最後の１行を書く
-						strAddDiscinfo = strHeadDiscinfo + "</body>\r\n</html>";
-						strDiscinfo = strAddDiscinfo;
+						strDiscinfo = strHeadDiscinfo + "</body>\r\n</html>";
 
 						//すでにdiscinfo.htmlがあるか確認し、ある場合は上書きするか確認する。
 						if (System.IO.File.Exists(strOutputFolder + "\\discinfo.html") == true) {

@@ -374,10 +374,8 @@ namespace DIMaker2013
         /// <returns>検出されたインデックス</returns>
         public int MultiIndex(string strIn, string[] arrayStr, int startPos)
         {
-            int iResultIndex = -1;
-
             // The out value is discarded. Callers of this overload get only the position.
-            return MultiIndex(strIn, arrayStr, startPos,out iResultIndex);
+            return MultiIndex(strIn, arrayStr, startPos, out _);
         }
     }
 }
